@@ -35,9 +35,8 @@ namespace Trustpoint
             OpenFileDialog op = new OpenFileDialog();
             if (op.ShowDialog() == true)
             {
-                // The comparison is case-sensitive and includes the dot, so for example ".MP3"
-                // falls to the manual branch.
-                string tt = Path.GetExtension(op.FileName);
+                // The extension is compared with its dot and regardless of case, so ".MP3" is sound.
+                string tt = Path.GetExtension(op.FileName).ToLowerInvariant();
                 patha = op.FileName;
                 
                 path.Text = patha;

@@ -38,8 +38,10 @@ namespace Trustpoint
         {
             
             // Requires a second display: AllScreens[1] throws IndexOutOfRangeException with only
-            // one attached. Only size is set here, not position.
+            // one attached. The window takes that screen's position and size.
             System.Windows.Forms.Screen s = (System.Windows.Forms.Screen.AllScreens)[1];
+            this.Left = s.Bounds.Left;
+            this.Top = s.Bounds.Top;
             this.Width = s.Bounds.Width;
             this.Height = s.Bounds.Height;
         }

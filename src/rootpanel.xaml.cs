@@ -97,9 +97,9 @@ namespace Trustpoint
             (sender as DispatcherTimer).Interval = new System.TimeSpan(0, 0, 1000);
             try
             {
-                string serverver = GET("https://updates.example/trver.txt");
-                // Exact string match with the version setting (default 1.0), so any difference, a
-                // trailing newline included, shows the notice.
+                string serverver = GET("https://updates.example/trver.txt").Trim();
+                // Match with the version setting (default 1.0) without the surrounding white space,
+                // so any other difference shows the notice.
                 if (serverver != Properties.Settings.Default.version)
                 {
                     MessageBox.Show("Доступна новая версия: " + serverver + "\nВаша версия является устаревшей: " + Properties.Settings.Default.version + "\nДля обновления постетите сайт updates.example:");
