@@ -61,6 +61,12 @@ namespace Trustpoint
             {
                 shows.Storyboard.Begin();
             }
+            // The timer of the media shown before stops, so pause, resume and the saved interval
+            // act on the only one that ticks.
+            if (timer != null)
+            {
+                timer.Stop();
+            }
             timer = new DispatcherTimer();
             timer.Tick += new EventHandler(timerTick);
             

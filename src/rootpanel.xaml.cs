@@ -13,6 +13,10 @@ namespace Trustpoint
         /// </summary>
         public presentation p=null;
         public work w=null;
+        /// <summary>
+        /// Таймер проверки обновлений, один на панель
+        /// </summary>
+        private DispatcherTimer timer;
         public rootpanel(work ww, presentation pp)
         {
             InitializeComponent();
@@ -67,9 +71,13 @@ namespace Trustpoint
         private void Button_MouseDown_2(object sender, RoutedEventArgs e)
         {
             // The check runs on a tick, first after one second; each tick then sets the interval
-            // to 1000 seconds, so it repeats every 16 min 40 s.
-            DispatcherTimer timer = new DispatcherTimer();
-            timer.Tick += new System.EventHandler(timerTick);
+            // to 1000 seconds, so it repeats every 16 min 40 s. Another press makes no second timer,
+            // it brings the next check to one second again.
+            if (timer == null)
+            {
+                timer = new DispatcherTimer();
+                timer.Tick += new System.EventHandler(timerTick);
+            }
             timer.Interval = new System.TimeSpan(0, 0, 1);
             timer.Start();
         }
@@ -80,12 +88,14 @@ namespace Trustpoint
         private static string GET(string Url)
         {
             WebRequest req = WebRequest.Create(Url);
-            WebResponse resp = req.GetResponse();
-            System.IO.Stream stream = resp.GetResponseStream();
-            StreamReader sr = new StreamReader(stream);
-            string Out = sr.ReadToEnd();
-            sr.Close();
-            return Out;
+            using (WebResponse resp = req.GetResponse())
+            {
+                System.IO.Stream stream = resp.GetResponseStream();
+                StreamReader sr = new StreamReader(stream);
+                string Out = sr.ReadToEnd();
+                sr.Close();
+                return Out;
+            }
         }
         /// <summary>
         /// Запуск проверки обновлений, результат в messagebox
