@@ -59,7 +59,7 @@ namespace Trustpoint
             }
             else
             {
-                shows.Storyboard.Begin();
+                showvideo.Storyboard.Begin();
             }
             // The timer of the media shown before stops, so pause, resume and the saved interval
             // act on the only one that ticks.

@@ -181,11 +181,11 @@ namespace Trustpoint
                 string[] el = selected();
                 // Closing the media also stops its sound; stopping the fade-in hides the picture again.
                 p.video.Source = null;
-                p.image.Storyboard.Stop();
+                p.showimage.Storyboard.Stop();
                 if (el[0] == "image")
                 {
                     p.img.Source = new BitmapImage(new Uri(el[1]));
-                    p.image.Storyboard.Begin();
+                    p.showimage.Storyboard.Begin();
                 }
                 else
                 {
