@@ -36,7 +36,7 @@ namespace Trustpoint
                 {
                     try
                     {
-                        System.IO.DirectoryInfo di = new DirectoryInfo(Environment.CurrentDirectory + "/temp");
+                        DirectoryInfo di = new DirectoryInfo(Environment.CurrentDirectory + "/temp");
 
                         // Files go first because Directory.Delete without the recursive flag
                         // throws if anything remains; a subfolder also ends in the error window.

@@ -39,7 +39,7 @@ namespace Trustpoint
             
             // Requires a second display: AllScreens[1] throws IndexOutOfRangeException with only
             // one attached. The window takes that screen's position and size.
-            System.Windows.Forms.Screen s = (System.Windows.Forms.Screen.AllScreens)[1];
+            System.Windows.Forms.Screen s = System.Windows.Forms.Screen.AllScreens[1];
             this.Left = s.Bounds.Left;
             this.Top = s.Bounds.Top;
             this.Width = s.Bounds.Width;
@@ -68,13 +68,13 @@ namespace Trustpoint
                 timer.Stop();
             }
             timer = new DispatcherTimer();
-            timer.Tick += new EventHandler(timerTick);
+            timer.Tick += timerTick;
             
             try
             {
                 // Interval is prcount whole seconds, 10 by default; a negative saved value makes
                 // the setter throw and falls back to 2 seconds.
-                timer.Interval = new TimeSpan(0, 0, Trustpoint.Properties.Settings.Default.prcount);
+                timer.Interval = new TimeSpan(0, 0, Properties.Settings.Default.prcount);
             }
             catch
             {

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Net;
 using System.Windows;
@@ -76,9 +77,9 @@ namespace Trustpoint
             if (timer == null)
             {
                 timer = new DispatcherTimer();
-                timer.Tick += new System.EventHandler(timerTick);
+                timer.Tick += timerTick;
             }
-            timer.Interval = new System.TimeSpan(0, 0, 1);
+            timer.Interval = new TimeSpan(0, 0, 1);
             timer.Start();
         }
         /// <summary>
@@ -90,8 +91,7 @@ namespace Trustpoint
             WebRequest req = WebRequest.Create(Url);
             using (WebResponse resp = req.GetResponse())
             {
-                System.IO.Stream stream = resp.GetResponseStream();
-                StreamReader sr = new StreamReader(stream);
+                StreamReader sr = new StreamReader(resp.GetResponseStream());
                 string Out = sr.ReadToEnd();
                 sr.Close();
                 return Out;
@@ -102,9 +102,9 @@ namespace Trustpoint
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void timerTick(object sender, System.EventArgs e)
+        public void timerTick(object sender, EventArgs e)
         {
-            (sender as DispatcherTimer).Interval = new System.TimeSpan(0, 0, 1000);
+            (sender as DispatcherTimer).Interval = new TimeSpan(0, 0, 1000);
             try
             {
                 string serverver = GET("https://updates.example/trver.txt").Trim();
@@ -133,8 +133,8 @@ namespace Trustpoint
             {
                 // The interval is set before saving: non-numeric or out-of-range text, a negative
                 // value or a null timer throws first, so such a value is never stored.
-                p.timer.Interval = new System.TimeSpan(0, 0, System.Convert.ToInt32(val.Text));
-                Properties.Settings.Default.prcount = System.Convert.ToInt32(val.Text);
+                p.timer.Interval = new TimeSpan(0, 0, Convert.ToInt32(val.Text));
+                Properties.Settings.Default.prcount = Convert.ToInt32(val.Text);
                 Properties.Settings.Default.Save();
                 MessageBox.Show("Успешно");
             }
@@ -144,7 +144,7 @@ namespace Trustpoint
                 {
                     // Falls back to 2 seconds; the inner catch covers a null timer. The stored
                     // setting keeps its previous value.
-                    p.timer.Interval = new System.TimeSpan(0, 0, 2);
+                    p.timer.Interval = new TimeSpan(0, 0, 2);
                     val.Text = "2";
                 }
                 catch
