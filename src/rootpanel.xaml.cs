@@ -6,12 +6,12 @@ using System.Windows.Threading;
 
 namespace Trustpoint
 {
+    /// <summary>
+    /// Operator panel for a running presentation: pause, resume, update check and saving the
+    /// interval.
+    /// </summary>
     public partial class rootpanel : Window
     {
-        /// <summary>
-        /// Operator panel for a running presentation: pause, resume, update check and saving the
-        /// interval.
-        /// </summary>
         public presentation p=null;
         public work w=null;
         /// <summary>
